@@ -13,9 +13,8 @@ namespace BetterWeedKiller
             // Spray paint cans share this class, so their tank is left as it is.
             if (__instance.isWeedKillerSprayBottle)
             {
-                var traverse = Traverse.Create(__instance);
                 // sprayCanTank is not public, so Traverse sets it by name.
-                traverse.Field("sprayCanTank").SetValue(Plugin.FuelMultiplier.Value);
+                Traverse.Create(__instance).Field("sprayCanTank").SetValue(Plugin.FuelMultiplier.Value);
             }
         }
 
