@@ -40,7 +40,7 @@ namespace BetterWeedKiller
             // RoundStartPatch in another namespace.
             harmony.PatchAll();
             
-            Logger.LogInfo($"WeedKillerUtils Loaded!");
+            Logger.LogInfo("WeedKillerUtils Loaded!");
         }
     }
 }
